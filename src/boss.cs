@@ -27,7 +27,7 @@ public class boss : MonoBehaviour
 
             transform.rotation = Quaternion.LookRotation(newDir);
 
-            transform.Translate(transform.forward * Time.deltaTime * speed);
+            transform.position += transform.forward * Time.deltaTime * speed;
 
         }
         else if(player!=null) {

@@ -25,6 +25,7 @@ public class GameTests
 
     [Theory]
     [InlineData(0, -20, false)]
+    [InlineData(0, 20, false)]
     [InlineData(5, 0, true)]
     public void BossKillsThePlayerUnlessTheBallKillsItFirst(float x, float z, bool playerStays)
     {
